@@ -1,5 +1,6 @@
-using System;
+using System.Reflection;
 using PelneTec.Verify.Common;
+using PelneTec.Verify.Common.Resources;
 using Xunit;
 
 namespace Tests
@@ -19,6 +20,19 @@ namespace Tests
             info.AttachmentsInfo[0] = attachment;
             Assert.Equal("ff", info.AttachmentsInfo[0].Checksum);
             Assert.Equal("Anna", info.VerificationsInfo[0].Employee);
+        }
+
+        [Fact]
+        public void EveryMessageTableStringHasText()
+        {
+            foreach (PropertyInfo property in typeof(StringResources).GetProperties(BindingFlags.Public | BindingFlags.Static))
+            {
+                if (property.PropertyType == typeof(string))
+                {
+                    Assert.False(string.IsNullOrEmpty((string)property.GetValue(null)), property.Name);
+                }
+            }
+            Assert.Contains("a.pdf", string.Format(StringResources.PdfHelper_MergePdfs_CouldNotOpenFileToMerge_1param, "a.pdf"));
         }
     }
 }

@@ -3,17 +3,17 @@ using System;
 namespace GUIWorker.Exceptions
 {
     /// <summary>
-    /// Reuses the "FTPError_Exp" key, so it shows the same message as FTPException.
+    /// Uses its own message key "FTPError_Explorer_Exp" rather than FTPException's "FTPError_Exp".
     /// </summary>
     public class FTPExplorerException : FTPException
     {
         public FTPExplorerException()
-            : base("FTPError_Exp")
+            : base("FTPError_Explorer_Exp")
         {
         }
 
         public FTPExplorerException(Exception ex)
-            : base("FTPError_Exp", ex)
+            : base("FTPError_Explorer_Exp", ex)
         {
         }
     }
