@@ -23,9 +23,9 @@ namespace Example
                 }
 
                 var info = new ArchiveObjectInfo();
-                foreach (string path in args)
+                using (var md5 = MD5.Create())
                 {
-                    using (var md5 = MD5.Create())
+                    foreach (string path in args)
                     {
                         byte[] hash = md5.ComputeHash(File.ReadAllBytes(path));
                         info.AttachmentsInfo.Add(new AttachmentInfo
