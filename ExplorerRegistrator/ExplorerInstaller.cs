@@ -35,16 +35,16 @@ namespace ExplorerRegistrator
                 programFiles = System.IO.Path.Combine(programFiles, "PelneTecExplorer");
                 // Holds the install folder before the exe name is added, so the icon path can be
                 // built from it.
-                string dictionaryPath = programFiles;
+                string directoryPath = programFiles;
                 programFiles = System.IO.Path.Combine(programFiles, "PelneTecExplorer.exe");
                 // Quotes both parts so paths with spaces survive; Explorer replaces %1 with the
                 // clicked file, e.g. "...\PelneTecExplorer.exe" "C:\My Docs\a.pdf".
                 programFiles = "\"" + programFiles + @""" ""%1""";
 
-                dictionaryPath = System.IO.Path.Combine(dictionaryPath, "favicon.ico");
+                directoryPath = System.IO.Path.Combine(directoryPath, "favicon.ico");
                 // Any exception here is caught below, so the install finishes without the menu
                 // entry.
-                Registrator.Register(NameMenu, menuText, programFiles, dictionaryPath);
+                Registrator.Register(NameMenu, menuText, programFiles, directoryPath);
             }
             catch (Exception)
             {

@@ -9,11 +9,11 @@ namespace ExplorerRegistrator
             // The asterisk class applies the verb to every file type.
             string key = string.Format(@"*\shell\{0}", shellKeyName);
 
-            using (var keyShellKey = Registry.ClassesRoot.CreateSubKey(key))
+            using (var shellKey = Registry.ClassesRoot.CreateSubKey(key))
             {
                 // The default value is the text shown in the context menu.
-                keyShellKey.SetValue(null, menuText);
-                keyShellKey.SetValue("Icon", iconPath);
+                shellKey.SetValue(null, menuText);
+                shellKey.SetValue("Icon", iconPath);
 
             }
 
